@@ -1,0 +1,52 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+/// <summary>
+/// The game's ads and store links. A level load raises showInterstitial; the next back press, pause,
+/// fail or clear shows one interstitial and lowers it, so each load earns at most one.
+/// </summary>
+public static class ADManager {
+
+	public static bool showInterstitial;
+	const string StorePage = "https://play.google.com/store/apps/details?id=com.example.parking.game";
+
+	public static void ShowBanner(int position)
+	{
+		Advertisement.ShowBanner(position);
+	}
+
+	public static void HideBanner()
+	{
+		Advertisement.HideBanner();
+	}
+
+	public static void BackPress()
+	{
+		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+	}
+
+	public static void Paused()
+	{
+		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+	}
+
+	public static void Failed()
+	{
+		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+	}
+
+	public static void Cleared()
+	{
+		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+	}
+
+	public static void RateUS()
+	{
+		Application.OpenURL(StorePage);
+	}
+
+	public static void ShareURL()
+	{
+		Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=" + System.Uri.EscapeDataString(StorePage));
+	}
+}
