@@ -92,6 +92,11 @@ public class ExpertModeLS : MonoBehaviour {
         Level53 = GameObject.Find("53").GetComponent<Button>();
         Level54 = GameObject.Find("54").GetComponent<Button>();
         Level55 = GameObject.Find("55").GetComponent<Button>();
+        Level56 = GameObject.Find("56").GetComponent<Button>();
+        Level57 = GameObject.Find("57").GetComponent<Button>();
+        Level58 = GameObject.Find("58").GetComponent<Button>();
+        Level59 = GameObject.Find("59").GetComponent<Button>();
+        Level60 = GameObject.Find("60").GetComponent<Button>();
 	}
 	
 	void Update ()
@@ -201,23 +206,23 @@ public class ExpertModeLS : MonoBehaviour {
         {
             Level55.interactable = true;
         }
-        if ((PlayerPrefs.GetInt("level 56")) == 1)
+        if ((PlayerPrefs.GetInt("level 55")) == 1)
         {
             Level56.interactable = true;
         }
-        if ((PlayerPrefs.GetInt("level 57")) == 1)
+        if ((PlayerPrefs.GetInt("level 56")) == 1)
         {
             Level57.interactable = true;
         }
-        if ((PlayerPrefs.GetInt("level 58")) == 1)
+        if ((PlayerPrefs.GetInt("level 57")) == 1)
         {
             Level58.interactable = true;
         }
-        if ((PlayerPrefs.GetInt("level 59")) == 1)
+        if ((PlayerPrefs.GetInt("level 58")) == 1)
         {
             Level59.interactable = true;
         }
-        if ((PlayerPrefs.GetInt("level 60")) == 1)
+        if ((PlayerPrefs.GetInt("level 59")) == 1)
         {
             Level60.interactable = true;
         }

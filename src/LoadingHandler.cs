@@ -8,6 +8,7 @@ public class LoadingHandler : MonoBehaviour
         // Restores normal time in case the previous scene paused it.
         Time.timeScale = 1;
         ADManager.showInterstitial = true;
+        Invoke("LoadLevel", 1f);
     }
 
     void LoadLevel()

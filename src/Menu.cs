@@ -103,7 +103,7 @@ if(transform.position.x ==0){
 		GUI.Box(new Rect(0,sh*0.85f,sw,sh*0.15f),string.Empty, menu.customStyles[0]);
 
 		if(GUI.Button(new Rect(sw*0.02f,sh*0.89f,sw*0.18f,sh*0.1f),"B a c k",menu.customStyles[1])){
-			
+			Application.LoadLevel("MainMenu");
 		}
 		
 		GUI.Box(new Rect(sw*0.45f,sh*0.90f,sw*0.04f,sh*0.06f),string.Empty,menu.customStyles[2]);

@@ -95,6 +95,11 @@ public class NormalModeLS: MonoBehaviour
 		Level23 = GameObject.Find("23").GetComponent<Button>();
 		Level24 = GameObject.Find("24").GetComponent<Button>();
 		Level25 = GameObject.Find("25").GetComponent<Button>();
+		Level26 = GameObject.Find("26").GetComponent<Button>();
+		Level27 = GameObject.Find("27").GetComponent<Button>();
+		Level28 = GameObject.Find("28").GetComponent<Button>();
+		Level29 = GameObject.Find("29").GetComponent<Button>();
+		Level30 = GameObject.Find("30").GetComponent<Button>();
 		
 	}
 	void Update()

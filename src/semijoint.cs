@@ -17,7 +17,7 @@ public class semijoint : MonoBehaviour {
 		
 	}
 	void OnGUI() {
-		if (checksemi = false) {
+		if (checksemi == false) {
 			GUI.Box (new Rect (SW * 0.30f, SH * 0.10f, SW * 0.4f, SH * 0.4f), "Game Over");
 			if (GUI.Button (new Rect (Screen.width*0.38f ,Screen.height *0.4f , SW * 0.25f, SH * 0.100f), "OK")){
 				Application.LoadLevel (Application.loadedLevel);
