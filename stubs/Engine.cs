@@ -78,7 +78,12 @@ namespace UnityEngine {
 		/// Loads a scene by name at once, as the editor opens one.
 		/// </summary>
 		public static void Open (string scene) {
-			Load (Array.IndexOf (BuildSettings, scene));
+			int index = Array.IndexOf (BuildSettings, scene);
+			if (index < 0) {
+				Write ("error: the scene is not in the build settings");
+			} else {
+				Load (index);
+			}
 		}
 
 		public static void PressEscape () {

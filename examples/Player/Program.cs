@@ -52,7 +52,7 @@ static class Program {
 			break;
 		case "key":
 			Engine.PressEscape ();
-			Frames (1);
+			Frames (2);
 			break;
 		case "wait":
 			Frames ((int)Math.Round (float.Parse (rest, CultureInfo.InvariantCulture) / Frame));
@@ -120,6 +120,9 @@ static class Program {
 		}
 		foreach (Renderer shown in UnityEngine.Object.FindObjectsOfType<Renderer> ()) {
 			Console.WriteLine (shown.name + ": material " + shown.material.name + ", turned " + (int)shown.transform.eulerAngles.y + " degrees");
+		}
+		foreach (ConfigurableJoint joint in UnityEngine.Object.FindObjectsOfType<ConfigurableJoint> ().Where (j => j.connectedBody != null)) {
+			Console.WriteLine (joint.name + " is joined to " + joint.connectedBody.name);
 		}
 		AudioSource[] sources = UnityEngine.Object.FindObjectsOfType<AudioSource> ();
 		Console.WriteLine ("time scale " + Time.timeScale + ", listener " + (AudioListener.pause ? "paused" : "on") + ", "

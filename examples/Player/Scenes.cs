@@ -49,24 +49,10 @@ public static class Scenes {
 			LevelButtons (31, expert.LoadLevel);
 			break;
 		case "LevelsMenu":
-			GameObject picker = Make ("LevelsMenu");
-			picker.AddComponent<AudioSource> ();
-			levelselection levels = picker.AddComponent<levelselection> ();
-			levels.mySkin = Skin ();
-			levels.locker = Asset<Texture> ("locker");
-			levels.levelback = Asset<Texture> ("levelback");
-			levels.buttonclik = Asset<AudioClip> ("click");
-			picker.AddComponent<menuback> ().loadinbar = Asset<Texture> ("loading bar");
+			Picker (scene, typeof (levelselection));
 			break;
 		case "LevelsMenuExpert":
-			GameObject expertPicker = Make ("LevelsMenuExpert");
-			expertPicker.AddComponent<AudioSource> ();
-			levelselectionenhance expertLevels = expertPicker.AddComponent<levelselectionenhance> ();
-			expertLevels.mySkin = Skin ();
-			expertLevels.locker = Asset<Texture> ("locker");
-			expertLevels.levelback = Asset<Texture> ("levelback");
-			expertLevels.buttonclik = Asset<AudioClip> ("click");
-			expertPicker.AddComponent<menuback> ().loadinbar = Asset<Texture> ("loading bar");
+			Picker (scene, typeof (levelselectionenhance));
 			break;
 		case "Modes":
 			modeselection mode = Make ("Modes").AddComponent<modeselection> ();
@@ -198,6 +184,20 @@ public static class Scenes {
 		main.myskin = Skin ();
 		main.crashsound = Asset<AudioClip> ("crash");
 		main.levelcleared = Asset<AudioClip> ("cleared");
+	}
+
+	/// <summary>
+	/// The old level pickers share their fields' names; menuback draws its overlay after the picker.
+	/// </summary>
+	static void Picker (string scene, Type script) {
+		GameObject picker = Make (scene);
+		picker.AddComponent<AudioSource> ();
+		dynamic levels = picker.AddComponent (script);
+		levels.mySkin = Skin ();
+		levels.locker = Asset<Texture> ("locker");
+		levels.levelback = Asset<Texture> ("levelback");
+		levels.buttonclik = Asset<AudioClip> ("click");
+		picker.AddComponent<menuback> ().loadinbar = Asset<Texture> ("loading bar");
 	}
 
 	static void LevelButtons (int first, Action<int> load) {
