@@ -16,15 +16,14 @@ namespace UnityEngine {
 		public AudioClip clip;
 		public float volume = 1, minDistance = 1;
 
-		public bool isPlaying { get; private set; }
-
 		public void Play () {
-			isPlaying = true;
 			Engine.Write ("audio: play " + Describe (clip));
 		}
 
+		/// <summary>
+		/// Nothing is heard, so there is nothing to stop.
+		/// </summary>
 		public void Stop () {
-			isPlaying = false;
 		}
 
 		public void PlayOneShot (AudioClip clip) {
