@@ -175,14 +175,8 @@ namespace UnityEngine {
 		}
 
 		static void Load (int index) {
-			foreach (GameObject go in objects.ToList ()) {
-				GameObject root = go;
-				while (root.transform.parent != null) {
-					root = root.transform.parent.gameObject;
-				}
-				if (!root.kept) {
-					Remove (go);
-				}
+			foreach (GameObject go in objects.ToList ().Where (o => !o.root.kept)) {
+				Remove (go);
 			}
 			loadedLevel = index;
 			Loads++;

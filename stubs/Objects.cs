@@ -24,11 +24,7 @@ namespace UnityEngine {
 		/// Marks the root of the object's hierarchy to survive scene loads.
 		/// </summary>
 		public static void DontDestroyOnLoad (Object target) {
-			GameObject go = target as GameObject ?? ((Component)target).gameObject;
-			while (go.transform.parent != null) {
-				go = go.transform.parent.gameObject;
-			}
-			go.kept = true;
+			(target as GameObject ?? ((Component)target).gameObject).root.kept = true;
 		}
 
 		/// <summary>
@@ -92,6 +88,10 @@ namespace UnityEngine {
 		public GameObject gameObject { get { return this; } }
 
 		public bool activeSelf { get { return active; } }
+
+		internal GameObject root {
+			get { return transform.parent == null ? this : transform.parent.gameObject.root; }
+		}
 
 		public bool activeInHierarchy {
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
