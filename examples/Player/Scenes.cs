@@ -7,9 +7,12 @@ using UnityEngine.UI;
 
 public static class Scenes {
 
-	public static readonly string[] BuildSettings = new[] { "Loading", "MainMenu", "ModeSelection", "LevelSelection_Normal", "LevelSelection_Expert" }
-		.Concat (Enumerable.Range (1, 60).Select (n => "level " + n))
-		.Concat (new[] { "LevelsMenu", "LevelsMenuExpert", "Modes", "VehicleSelect" }).ToArray ();
+	// Levels 29 and 30 stand last: the scripts load indices 32 and 33 by number.
+	public static readonly string[] BuildSettings = new[] { "Loading", "MainMenu", "ModeSelection", "LevelSelection_Normal" }
+		.Concat (Enumerable.Range (1, 28).Select (n => "level " + n))
+		.Concat (new[] { "LevelSelection_Expert" })
+		.Concat (Enumerable.Range (31, 30).Select (n => "level " + n))
+		.Concat (new[] { "LevelsMenuExpert", "LevelsMenu", "Modes", "VehicleSelect", "level 29", "level 30" }).ToArray ();
 
 	public static void Install () {
 		Engine.BuildSettings = BuildSettings;

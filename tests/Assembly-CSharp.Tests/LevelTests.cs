@@ -138,12 +138,12 @@ public class LevelTests : Play {
 	}
 
 	[Fact]
-	public void Level30ClearPanelEnterLoadsIndex32 () {
+	public void Level30ClearPanelEnterOpensTheExpertList () {
 		Open ("level 30");
 		Hit ("truck", "endpoint");
 		Assert.Equal (1, PlayerPrefs.GetInt ("level 30"));
 		Click ("ENTER");
-		Assert.Equal (32, Application.loadedLevel);
+		Assert.Equal ("LevelSelection_Expert", Application.loadedLevelName);
 	}
 
 	[Fact]

@@ -82,7 +82,7 @@ public class MenuTests : Play {
 		Wait (0.02f);
 		Assert.Equal (0, Drawn ("texture", "lock"));
 		Click ("", 1);
-		Assert.Equal (33, Application.loadedLevel);
+		Assert.Equal ("level 31", Application.loadedLevelName);
 	}
 
 	/// <summary>
