@@ -22,20 +22,25 @@ public static class ADManager {
 
 	public static void BackPress()
 	{
-		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+		ShowInterstitialOnce();
 	}
 
 	public static void Paused()
 	{
-		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+		ShowInterstitialOnce();
 	}
 
 	public static void Failed()
 	{
-		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
+		ShowInterstitialOnce();
 	}
 
 	public static void Cleared()
+	{
+		ShowInterstitialOnce();
+	}
+
+	static void ShowInterstitialOnce()
 	{
 		if (showInterstitial) { showInterstitial = false; Advertisement.Show(); }
 	}

@@ -232,7 +232,7 @@ namespace UnityEngine {
 			} else if (!enabling) {
 				return;
 			}
-			if (b.enabled && b.gameObject.activeInHierarchy) {
+			if (b.enabled) {
 				Call (b, "OnEnable");
 			}
 		}

@@ -95,11 +95,11 @@ static class Program {
 		for (int i = 0; i < count && !Engine.QuitRequested; i++) {
 			int loads = Engine.Loads;
 			Engine.Step (Frame);
-			if (Engine.Loads != loads && Engine.Pass.Count > 0) {
-				Console.WriteLine ("-- drawn in the last frame before the load:");
-				PrintPass ();
-			}
 			if (Engine.Loads != loads) {
+				if (Engine.Pass.Count > 0) {
+					Console.WriteLine ("-- drawn in the last frame before the load:");
+					PrintPass ();
+				}
 				Engine.Step (Frame);
 			}
 		}
