@@ -67,7 +67,7 @@ if(transform.position.x ==0){
 
 	/// <summary>
 	/// Slides the object by distance over MOVEMENT_TIME seconds; vehicle switching stays blocked
-	/// until the lerp factor reaches 0.98.
+	/// until the lerp factor reaches 0.98 or the time is up, and the slide ends on the target.
 	/// </summary>
 	IEnumerator MoveObject(float distance)
 	{
@@ -94,6 +94,8 @@ if(transform.position.x ==0){
 			currentTime += Time.deltaTime;
 			yield return null;
 		}
+		transform.position = targetPosition;
+		ChangeVehileDisable = false;
 	}
 
 	void OnGUI(){

@@ -9,10 +9,7 @@ public class gamelevelthirty : MonoBehaviour {
 	public AudioClip levelcleared;
 	int counter;
 	float SW = Screen.width;
-	/// <summary>
-	/// Both fields hold the screen width.
-	/// </summary>
-	float SH = Screen.width;
+	float SH = Screen.height;
 	
 	// Use this for initialization
 	void Start () {

@@ -173,7 +173,7 @@ public class gamemain : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each pause adds the resume, levels and replay listeners again, so repeated pauses stack
+	/// Each pause replaces the resume, levels and replay listeners, so repeated pauses do not stack
 	/// handlers.
 	/// </summary>
 	public void GamePaused(){
@@ -192,16 +192,19 @@ public class gamemain : MonoBehaviour {
 		
 		
 
+		resume.onClick.RemoveAllListeners();
 		resume.onClick.AddListener(() =>{
 			Resume();	
 			
 		});
 
 
+		level.onClick.RemoveAllListeners();
 		level.onClick.AddListener(()=> {
 			Levels();
 		});
 
+		replay.onClick.RemoveAllListeners();
 		replay.onClick.AddListener(()=>{
 			Replay();
 
@@ -229,7 +232,7 @@ public class gamemain : MonoBehaviour {
 	}
 	public void Next(){
 		ADManager.HideBanner ();
-		Application.LoadLevel (1);
+		Application.LoadLevel ("level " + (int.Parse (Application.loadedLevelName.Substring (5)) + 1));
 		
 	}
 	public void Resume(){
@@ -245,7 +248,7 @@ public class gamemain : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Sources are re-collected every frame so mute and unmute reach ones created during play,
-		// such as one-shot sound objects.
+		// such as one-shot sound objects; the fail and clear panels leave their own sound playing.
 		aSource = FindObjectsOfType<AudioSource>() ;
 
 		if(mytime.targetTime <= 0.0f){
@@ -279,7 +282,7 @@ public class gamemain : MonoBehaviour {
 					});
 
 					foreach (AudioSource aud in aSource) {
-							aud.mute = true;
+							if (aud.clip != crashsound) aud.mute = true;
 					}
 
 					Handheld.Vibrate ();
@@ -320,7 +323,7 @@ public class gamemain : MonoBehaviour {
 					});
 				
 					foreach (AudioSource aud in aSource) {
-							aud.mute = true;
+							if (aud.clip != levelcleared) aud.mute = true;
 					}
 					ADManager.Cleared ();
 					ADManager.ShowBanner (8);

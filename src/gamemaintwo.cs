@@ -19,7 +19,7 @@ public class gamemaintwo: MonoBehaviour {
 	int counter;
 	
 	private float SW= Screen.width;
-	private float SH= Screen.width;
+	private float SH= Screen.height;
 	int count;
 	private Text levelName;
 	private Text time;

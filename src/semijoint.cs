@@ -6,7 +6,7 @@ using UnityEngine;
 public class semijoint : MonoBehaviour {
 	public bool checksemi;
 	private float SW = Screen.width;
-	private float SH = Screen.width;
+	private float SH = Screen.height;
 	// Use this for initialization
 	void Start () {
 		

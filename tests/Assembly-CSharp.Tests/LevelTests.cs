@@ -71,8 +71,9 @@ public class LevelTests : Play {
 		Assert.False (Active ("Failed"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("level 3"));
 		Assert.Equal (0, Time.timeScale);
+		Assert.False (GameObject.Find ("One shot audio").GetComponent<AudioSource> ().mute);
 		Tap ("NEXT");
-		Assert.Equal (1, Application.loadedLevel);
+		Assert.Equal ("level 4", Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -80,6 +81,7 @@ public class LevelTests : Play {
 		Open ("level 4");
 		Hit ("truck", "cone");
 		Assert.True (Active ("Failed"));
+		Assert.False (GameObject.Find ("One shot audio").GetComponent<AudioSource> ().mute);
 		Assert.Equal (0, PlayerPrefs.GetInt ("level 4"));
 		Tap ("REPLAY");
 		Assert.Equal ("level 4", Application.loadedLevelName);
@@ -131,6 +133,7 @@ public class LevelTests : Play {
 		Wait (0.02f);
 		Assert.True (gamemaintwo.gameover);
 		Assert.Equal (1, Drawn ("button", "REPLAY"));
+		Assert.Equal (Screen.height * 0.08f, Engine.Pass.First (e => e.text == "REPLAY").rect.height);
 		Open ("level 32");
 		Assert.False (gamemaintwo.gameover);
 		Hit ("truck", "cone");

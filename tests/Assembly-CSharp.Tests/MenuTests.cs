@@ -122,7 +122,9 @@ public class MenuTests : Play {
 		Menu.points = 1000;
 		Open ("VehicleSelect");
 		Click ("", 5);
-		Wait (1.6f);
+		for (int i = 0; i < 20; i++) {
+			Engine.Step (0.08f);
+		}
 		Assert.Equal (25, Object.FindObjectOfType<Menu> ().transform.position.x);
 		Click ("P u r c h a s e");
 		Assert.Equal (1000, Menu.points);
