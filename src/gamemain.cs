@@ -21,7 +21,7 @@ public class gamemain : MonoBehaviour {
 	/// </summary>
 	BoxCollider bx = new BoxCollider();
 
-	Transform[] _1,_2,_3,_4;
+	Transform[] walls,walls1,walls2,walls3;
 
 	GameObject eventS;
 	//  UI
@@ -88,13 +88,13 @@ public class gamemain : MonoBehaviour {
 		_Cleared.gameObject .SetActive (false);
 		
 		_Failed.gameObject .SetActive (false);
-		_1 = GameObject.Find ("Walls").GetComponentsInChildren<Transform>(); 
-		_2 = GameObject.Find ("Walls (1)").GetComponentsInChildren<Transform>();
-		_3 = GameObject.Find ("Walls (2)").GetComponentsInChildren<Transform>();
-		_4 = GameObject.Find ("Walls (3)").GetComponentsInChildren<Transform>();
+		walls = GameObject.Find ("Walls").GetComponentsInChildren<Transform>(); 
+		walls1 = GameObject.Find ("Walls (1)").GetComponentsInChildren<Transform>();
+		walls2 = GameObject.Find ("Walls (2)").GetComponentsInChildren<Transform>();
+		walls3 = GameObject.Find ("Walls (3)").GetComponentsInChildren<Transform>();
 
 		//------------------------------------------------------------
-		foreach (Transform b in _1) {
+		foreach (Transform b in walls) {
 		// Only direct children of each wall group get a collider; the group itself and deeper
 		// children are skipped, and existing colliders are kept.
 		if (b.parent.name == "Walls") {
@@ -106,7 +106,7 @@ public class gamemain : MonoBehaviour {
 		}
 		}
 		
-		foreach (Transform b in _2) {
+		foreach (Transform b in walls1) {
 			if (b.parent.name == "Walls (1)") {
 				if(b.gameObject.GetComponent<BoxCollider>() == null){
 				b.gameObject.AddComponent(typeof (BoxCollider));
@@ -116,7 +116,7 @@ public class gamemain : MonoBehaviour {
 			}
 		}
 		
-		foreach (Transform b in _3) {
+		foreach (Transform b in walls2) {
 			if (b.parent.name == "Walls (2)") {
 				if(b.gameObject.GetComponent<BoxCollider>() == null){
 					b.gameObject.AddComponent(typeof (BoxCollider));
@@ -126,7 +126,7 @@ public class gamemain : MonoBehaviour {
 			}
 		}
 		
-		foreach (Transform b in _4) {
+		foreach (Transform b in walls3) {
 			if (b.parent.name == "Walls (3)") {
 				if(b.gameObject.GetComponent<BoxCollider>() == null){
 				b.gameObject.AddComponent(typeof (BoxCollider));
