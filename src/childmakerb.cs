@@ -76,7 +76,7 @@ public class childmakerb : MonoBehaviour {
 				// A negative threshold can never be met by a distance, so the button stays hidden
 				// after hitching.
 				requiredDistacne = -20;
-				StartCoroutine(MyMethod());
+				StartCoroutine(ReleaseAfterHitch());
 				
 			}else{
 				semiconfm = false;
@@ -90,7 +90,7 @@ public class childmakerb : MonoBehaviour {
 	/// The body stays kinematic for two seconds after hitching so the joint can settle before
 	/// physics takes over.
 	/// </summary>
-	IEnumerator MyMethod(){
+	IEnumerator ReleaseAfterHitch(){
 		yield return new WaitForSeconds(2f); 	
 		GetComponent<Rigidbody>().isKinematic = false;
 		 
