@@ -143,7 +143,7 @@ public class timer : MonoBehaviour {
 
 		} 
 		if (ShowlLabe3) {
-			GUI.Label (new Rect (SW * 0.45f, SH * 0.45f, 0, 0), " " + GO.ToString (), style2);
+			GUI.Label (new Rect (SW * 0.45f, SH * 0.45f, 0, 0), " " + GO, style2);
 			time.gameObject.SetActive (true);
 				}
 	}
